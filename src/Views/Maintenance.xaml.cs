@@ -1,0 +1,76 @@
+using System;
+using System.Net;
+using System.Net.Mail;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace TestApp.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Maintenance : ContentPage
+    {
+        string SiteName, Person, Address, Phone, Email;
+
+        public Maintenance()
+        {
+            InitializeComponent();
+        }
+
+        async void Click_Submit(object sender, EventArgs e)
+        {
+            SiteName = txtSite.Text;
+            Person = txtContactPerson.Text;
+            Address = txtSiteAddress.Text;
+            Phone = txtPhone.Text;
+            Email = txtEmail.Text;
+            // Only Email is required. Blank or null values in the other fields are still sent.
+            if (string.IsNullOrWhiteSpace(Email))
+            {
+                await DisplayAlert("Required", "Please Enter Email!", "OK");
+                return;
+            }
+            // This send blocks the UI thread. It catches its own exceptions, so the form is
+            // cleared and the alert shown whatever the result.
+            SendOutlookAccount();
+            txtEmail.Text = string.Empty;
+            txtSite.Text = string.Empty;
+            txtSiteAddress.Text = string.Empty;
+            txtPhone.Text = string.Empty;
+            txtContactPerson.Text = string.Empty;
+            await DisplayAlert("Success", "Success", "Ok");
+        }
+
+        private void SendOutlookAccount()
+        {
+            try
+            {
+                MailMessage mail = new MailMessage();
+                SmtpClient smtpClient = new SmtpClient();
+                mail.From = new MailAddress("noreply@mailer.example");
+                mail.To.Add(new MailAddress(Email));
+                mail.Subject = SiteName;
+                mail.IsBodyHtml = true;
+                mail.Body = "Hi,  yourname  " + SiteName;
+
+                // Port 587 with EnableSsl makes SmtpClient switch to TLS after connecting, through
+                // STARTTLS.
+                smtpClient.Port = 587;
+                smtpClient.Host = "smtp.office365.com";
+                smtpClient.EnableSsl = true;
+                // Keep this before the Credentials line: setting UseDefaultCredentials resets
+                // Credentials, so setting it afterwards would drop the login.
+                smtpClient.UseDefaultCredentials = false;
+                smtpClient.Credentials = new System.Net.NetworkCredential("noreply@mailer.example", "YOUR_SMTP_PASSWORD");
+                smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
+
+                smtpClient.Send(mail);
+                throw new Exception("Test");
+            }
+            catch (Exception ex)
+            {
+                var format = ex.Message;
+            }
+            
+        }
+    }
+}
