@@ -1,4 +1,4 @@
-using System;
+using System.Collections.Generic;
 using System.Linq;
 using TestApp.MenuItems;
 using TestApp.Views;
@@ -12,7 +12,7 @@ namespace TestApp.Tests
         [Fact]
         public void StartListsTheSixEntriesAndShowsHome()
         {
-            var titles = ((System.Collections.Generic.IEnumerable<MasterPageItem>)Drawer.ItemsSource).Select(item => item.Title);
+            var titles = ((IEnumerable<MasterPageItem>)Drawer.ItemsSource).Select(item => item.Title);
 
             Assert.Equal(new[] { "Home", "About Us", "ContactUs", "Lift Accessories", "LiftTypes", "Maintenance" }, titles);
             Assert.IsType<Home>(Shown);

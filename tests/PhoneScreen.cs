@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using PhoneStandIn;
-using TestApp;
 using Xamarin.Forms;
 using Xunit;
 
@@ -34,7 +33,7 @@ namespace TestApp.Tests
 
         protected Page Shown => ((NavigationPage)Main.Detail).CurrentPage;
 
-        protected string[] Printed => printed.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+        protected string[] Printed => printed.ToString().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
         /// <summary>Taps the drawer entry with this title, and returns the page then shown.</summary>
         protected Page Open(string title)

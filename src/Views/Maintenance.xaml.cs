@@ -50,12 +50,12 @@ namespace TestApp.Views
                 mail.To.Add(new MailAddress(Email));
                 mail.Subject = SiteName;
                 mail.IsBodyHtml = true;
-                mail.Body = "Hi,  yourname  " + SiteName;
+                mail.Body = "Hi,  yourname  " + SiteName + "<br>" + Person + "<br>" + Address + "<br>" + Phone;
 
                 // Port 587 with EnableSsl makes SmtpClient switch to TLS after connecting, through
                 // STARTTLS.
                 smtpClient.Port = 587;
-                smtpClient.Host = "smtp.office365.com";
+                smtpClient.Host = Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.office365.com";
                 smtpClient.EnableSsl = true;
                 // Keep this before the Credentials line: setting UseDefaultCredentials resets
                 // Credentials, so setting it afterwards would drop the login.
