@@ -1,6 +1,7 @@
 // Stand-in for the mail server that the Maintenance form sends to, which can't be reached here:
 // it listens on port 587 with STARTTLS, on a self-signed certificate for localhost that it makes
-// when it starts and writes as PEM to the path it is given, and prints each message it receives: its recipients, subject and body.
+// when it starts and writes as PEM to the path it is given, and prints each message it receives:
+// its recipients, subject and body.
 using System;
 using System.Buffers;
 using System.IO;
