@@ -40,7 +40,7 @@ namespace TestApp.Tests
         {
             var page = Open("Maintenance");
             var fields = page.Descendants().OfType<Entry>().ToArray();
-            fields[0].Text = "Tower A";
+            fields[0].Text = "Tower A & B";
             fields[1].Text = "Rowan Fields";
             fields[2].Text = "5 Example Road";
             fields[3].Text = "0000 0000";
@@ -51,11 +51,24 @@ namespace TestApp.Tests
             Assert.Equal(new[]
             {
                 "mail to: site@customer.example",
-                "subject: Tower A",
-                "Hi,  yourname  Tower A<br>Rowan Fields<br>5 Example Road<br>0000 0000",
+                "subject: Tower A & B",
+                "Hi,  yourname  Tower A &amp; B<br>Rowan Fields<br>5 Example Road<br>0000 0000",
                 "alert: Success: Success [Ok]",
             }, Printed);
             Assert.All(fields, field => Assert.Equal(string.Empty, field.Text));
+        }
+
+        [Fact]
+        public void FailedSendShowsTheErrorAndKeepsTheForm()
+        {
+            var page = Open("Maintenance");
+            page.FindByName<Entry>("txtSite").Text = "Tower A";
+            page.FindByName<Entry>("txtEmail").Text = "site.customer.example";
+
+            page.Descendants().OfType<Button>().Single().SendClicked();
+
+            Assert.Equal(new[] { "alert: Error: The specified string is not in the form required for an e-mail address. [OK]" }, Printed);
+            Assert.Equal("Tower A", page.FindByName<Entry>("txtSite").Text);
         }
     }
 }

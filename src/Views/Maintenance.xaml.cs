@@ -29,9 +29,14 @@ namespace TestApp.Views
                 await DisplayAlert("Required", "Please Enter Email!", "OK");
                 return;
             }
-            // This send blocks the UI thread. It catches its own exceptions, so the form is
-            // cleared and the alert shown whatever the result.
-            SendOutlookAccount();
+            // This send blocks the UI thread. It returns the error of a failed send, and the form
+            // is kept for another try.
+            var error = SendOutlookAccount();
+            if (error != null)
+            {
+                await DisplayAlert("Error", error, "OK");
+                return;
+            }
             txtEmail.Text = string.Empty;
             txtSite.Text = string.Empty;
             txtSiteAddress.Text = string.Empty;
@@ -40,17 +45,17 @@ namespace TestApp.Views
             await DisplayAlert("Success", "Success", "Ok");
         }
 
-        private void SendOutlookAccount()
+        private string SendOutlookAccount()
         {
             try
             {
-                MailMessage mail = new MailMessage();
-                SmtpClient smtpClient = new SmtpClient();
+                using MailMessage mail = new MailMessage();
+                using SmtpClient smtpClient = new SmtpClient();
                 mail.From = new MailAddress("noreply@mailer.example");
                 mail.To.Add(new MailAddress(Email));
                 mail.Subject = SiteName;
                 mail.IsBodyHtml = true;
-                mail.Body = "Hi,  yourname  " + SiteName + "<br>" + Person + "<br>" + Address + "<br>" + Phone;
+                mail.Body = "Hi,  yourname  " + WebUtility.HtmlEncode(SiteName) + "<br>" + WebUtility.HtmlEncode(Person) + "<br>" + WebUtility.HtmlEncode(Address) + "<br>" + WebUtility.HtmlEncode(Phone);
 
                 // Port 587 with EnableSsl makes SmtpClient switch to TLS after connecting, through
                 // STARTTLS.
@@ -64,11 +69,11 @@ namespace TestApp.Views
                 smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
                 smtpClient.Send(mail);
-                throw new Exception("Test");
+                return null;
             }
             catch (Exception ex)
             {
-                var format = ex.Message;
+                return ex.Message;
             }
             
         }
