@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
+using TestApp.MenuItems;
+using TestApp.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -8,27 +9,27 @@ namespace TestApp
 {
     public partial class MainPage : MasterDetailPage
     {
-        public List<TestApp.MenuItems.MasterPageItem> MenuList { get; set; }
+        public List<MasterPageItem> MenuList { get; set; }
         public MainPage()
         {
             InitializeComponent();
 
             // The menu footer's contact buttons bind their commands through this context, so
             // replacing it disconnects those buttons.
-            BindingContext = new TestApp.Views.ContactViewModel();
+            BindingContext = new ContactViewModel();
 
-            MenuList = new List<TestApp.MenuItems.MasterPageItem>();
-            MenuList.Add(new TestApp.MenuItems.MasterPageItem() { Title = "Home", TargetType = typeof(TestApp.Views.Home) });
-            MenuList.Add(new TestApp.MenuItems.MasterPageItem() { Title = "About Us", TargetType = typeof(TestApp.Views.About) });
-            MenuList.Add(new TestApp.MenuItems.MasterPageItem() { Title = "ContactUs", TargetType = typeof(TestApp.Views.ContactUs) });
-            MenuList.Add(new TestApp.MenuItems.MasterPageItem() { Title = "Lift Accessories", TargetType = typeof(TestApp.Views.LiftAccessories) });
-            MenuList.Add(new TestApp.MenuItems.MasterPageItem() { Title = "LiftTypes", TargetType = typeof(TestApp.Views.LiftTypes) });
-            MenuList.Add(new TestApp.MenuItems.MasterPageItem() { Title = "Maintenance", TargetType = typeof(TestApp.Views.Maintenance) });
+            MenuList = new List<MasterPageItem>();
+            MenuList.Add(new MasterPageItem() { Title = "Home", TargetType = typeof(Home) });
+            MenuList.Add(new MasterPageItem() { Title = "About Us", TargetType = typeof(About) });
+            MenuList.Add(new MasterPageItem() { Title = "ContactUs", TargetType = typeof(ContactUs) });
+            MenuList.Add(new MasterPageItem() { Title = "Lift Accessories", TargetType = typeof(LiftAccessories) });
+            MenuList.Add(new MasterPageItem() { Title = "LiftTypes", TargetType = typeof(LiftTypes) });
+            MenuList.Add(new MasterPageItem() { Title = "Maintenance", TargetType = typeof(Maintenance) });
             navigationDrawerList.ItemsSource = MenuList;
 
             // Replaces the Detail declared in XAML, so the placeholder page with its button is
             // never shown after construction.
-            Detail = new NavigationPage((Page)Activator.CreateInstance(typeof(TestApp.Views.Home)));
+            Detail = new NavigationPage((Page)Activator.CreateInstance(typeof(Home)));
 
 
         }
@@ -37,7 +38,7 @@ namespace TestApp
         {
             // A null selection would throw here, since the selected item is cast and dereferenced
             // without a check.
-            TestApp.MenuItems.MasterPageItem item = (TestApp.MenuItems.MasterPageItem)e.SelectedItem;
+            MasterPageItem item = (MasterPageItem)e.SelectedItem;
             Type page = item.TargetType;
             // Each selection builds a new page and navigation stack, so earlier page state is
             // discarded.
@@ -51,7 +52,7 @@ namespace TestApp
         {
 
 
-            await Navigation.PushModalAsync(new Views.Home());
+            await Navigation.PushModalAsync(new Home());
 
         }
 
