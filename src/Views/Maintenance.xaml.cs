@@ -65,7 +65,7 @@ namespace TestApp.Views
                 // Keep this before the Credentials line: setting UseDefaultCredentials resets
                 // Credentials, so setting it afterwards would drop the login.
                 smtpClient.UseDefaultCredentials = false;
-                smtpClient.Credentials = new System.Net.NetworkCredential("noreply@mailer.example", "YOUR_SMTP_PASSWORD");
+                smtpClient.Credentials = new NetworkCredential("noreply@mailer.example", "YOUR_SMTP_PASSWORD");
                 smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
                 smtpClient.Send(mail);
